@@ -11,7 +11,7 @@ internal struct _bstr_t {
         if ((num != 0)) {
             // The shared count lives 8 bytes into the pointed block; a zero handle is copied
             // without counting.
-            Module1.InterlockedIncrement((num + 8));
+            Module.InterlockedIncrement((num + 8));
         }
     }
     
@@ -20,7 +20,7 @@ internal struct _bstr_t {
         uint num = ((uint)(*((int*)f)));
         // Clearing the handle after release makes a repeated Destroy do nothing.
         if ((num != 0)) {
-            Module1.epx(num);
+            Module.epx(num);
             *((int*)f) = 0;
         }
     }

@@ -1,4 +1,4 @@
-internal class Module1 {
+internal class Module {
     
     public static unsafe int InterlockedIncrement(int p) {
         return System.Threading.Interlocked.Increment(ref *((int*)(p)));
