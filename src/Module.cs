@@ -4,7 +4,7 @@ internal class Module {
         return System.Threading.Interlocked.Increment(ref *((int*)(p)));
     }
     
-    public static unsafe void epx(uint p) {
+    public static unsafe void Release(uint p) {
         // The last share frees the block.
         if ((System.Threading.Interlocked.Decrement(ref *((int*)((p + 8)))) == 0)) {
             System.Runtime.InteropServices.Marshal.FreeHGlobal(((System.IntPtr)(p)));

@@ -20,7 +20,7 @@ internal struct _bstr_t {
         uint num = ((uint)(*((int*)f)));
         // Clearing the handle after release makes a repeated Destroy do nothing.
         if ((num != 0)) {
-            Module.epx(num);
+            Module.Release(num);
             *((int*)f) = 0;
         }
     }
